@@ -45,9 +45,10 @@ using System.Linq;
                     // Sorting a copy leaves the caller's list in its original order.
                     var orderedList = new List<double>(sequence);
                     orderedList.Sort();
-                    // For an even count this takes the upper of the two middle values, so {1, 2,
-                    // 3, 4} gives 3, not 2.5.
-                    return orderedList[orderedList.Count / 2];
+                    // For an even count this averages the two middle values, so {1, 2, 3, 4}
+                    // gives 2.5.
+                    int middle = orderedList.Count / 2;
+                    return orderedList.Count % 2 == 0 ? (orderedList[middle - 1] + orderedList[middle]) / 2 : orderedList[middle];
                 }
             }
         }
@@ -61,7 +62,8 @@ using System.Linq;
         {
             // Summing first makes a null sequence throw here, before Count is read.
             double sum = Sum(sequence);
-            if (sequence.Count == 0)
+            // Fewer than two values would divide by zero below, so they give zero.
+            if (sequence.Count < 2)
             {
                 return 0;
             }

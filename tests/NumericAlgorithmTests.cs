@@ -40,11 +40,13 @@ namespace PelvoBex.Tests
 
         /// <summary>
         /// Squared deviations from 5.25 sum to 26.75; over 3 that is 8.91666...
+        /// A single value gives 0, not 0 over 0.
         /// </summary>
         [Fact]
         public void VarianceIsTheSampleVariance()
         {
             Assert.Equal(26.75 / 3, algorithm.Variance(new List<double> { 2, 4, 6, 9 }), 12);
+            Assert.Equal(0, algorithm.Variance(new List<double> { 5 }));
         }
 
         /// <summary>
@@ -73,13 +75,13 @@ namespace PelvoBex.Tests
         }
 
         /// <summary>
-        /// For an even count the upper middle value is taken, and the caller's list keeps its order.
+        /// For an even count the two middle values are averaged, and the caller's list keeps its order.
         /// </summary>
         [Fact]
-        public void MedianOfEvenCountTakesUpperMiddleAndLeavesListInOrder()
+        public void MedianOfEvenCountAveragesMiddleAndLeavesListInOrder()
         {
             var sequence = new List<double> { 4, 1, 3, 2 };
-            Assert.Equal(3, algorithm.Median(sequence));
+            Assert.Equal(2.5, algorithm.Median(sequence));
             Assert.Equal(new List<double> { 4, 1, 3, 2 }, sequence);
         }
     }
