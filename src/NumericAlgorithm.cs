@@ -73,10 +73,10 @@ using System.Linq;
                 var squaredSequence = sequence.Select(n => n * n).ToList();
 
                 // Apply shortcut formula to finish up
-                double squaredRunningTotal = Sum(squaredSequence);
+                double sumOfSquares = Sum(squaredSequence);
                 // Shortcut form of the sample variance, dividing by count minus one. For {2, 4,
                 // 6}: squares sum to 56, sum is 12, so (56 - 144 / 3) / 2 = 4.
-                double variance = (squaredRunningTotal - (sum * sum / sequence.Count)) / (sequence.Count - 1);
+                double variance = (sumOfSquares - (sum * sum / sequence.Count)) / (sequence.Count - 1);
                 return variance;
             }
         }
