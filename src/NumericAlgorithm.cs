@@ -76,8 +76,7 @@ using System.Linq;
                 double sumOfSquares = Sum(squaredSequence);
                 // Shortcut form of the sample variance, dividing by count minus one. For {2, 4,
                 // 6}: squares sum to 56, sum is 12, so (56 - 144 / 3) / 2 = 4.
-                double variance = (sumOfSquares - (sum * sum / sequence.Count)) / (sequence.Count - 1);
-                return variance;
+                return (sumOfSquares - (sum * sum / sequence.Count)) / (sequence.Count - 1);
             }
         }
 
